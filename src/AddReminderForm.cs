@@ -29,8 +29,17 @@ namespace Reminders
         {
             ChoreData d = new ChoreData();
             d.name = nameTextBox.Text;
-            d.interval = (int)hoursNumericUpDown.Value * ONE_HOUR + (int)minutesNumericUpDown.Value * ONE_MINUTE;
+            d.interval = ReadNumber(hoursNumericUpDown) * ONE_HOUR + ReadNumber(minutesNumericUpDown) * ONE_MINUTE;
             return d;
+        }
+
+        // Under Mono a NumericUpDown can miss a typed number: the box shows it while Value keeps
+        // the old one. So the text is read, kept within the box's range as the box would keep it.
+        private static int ReadNumber(NumericUpDown box)
+        {
+            decimal typed;
+            if (!decimal.TryParse(box.Text, out typed)) return (int)box.Value;
+            return (int)Math.Max(box.Minimum, Math.Min(box.Maximum, typed));
         }
     }
 }

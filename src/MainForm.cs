@@ -439,6 +439,9 @@ namespace Reminders
                 timer.Stop();
             }
             Console.WriteLine("Timers stopped");
+            // Mono's NotifyIcon does not join the components container, so it is disposed here,
+            // or its finalizer hangs or crashes the program's exit.
+            systemTrayIcon.Dispose();
             // ExitThread ends this thread's message loop after the save and the timer stops above.
             Application.ExitThread();
         }
