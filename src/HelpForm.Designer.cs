@@ -46,6 +46,7 @@ namespace Reminders
             this.helpTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.helpTextBox.Size = new System.Drawing.Size(424, 361);
             this.helpTextBox.TabIndex = 0;
+            this.helpTextBox.TabStop = false;
             this.helpTextBox.Text = "Reminders keeps a list of chores, each with a timer that reminds you when its interval runs out.\r\n\r\n" +
     "Add Reminder: type the chore's name and how often to be reminded, in hours and minutes, then click OK.\r\n\r\n" +
     "Edit Reminder: select a chore, then change its name or interval. Cancel leaves it as it was.\r\n\r\n" +

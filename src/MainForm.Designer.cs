@@ -44,6 +44,9 @@ namespace Reminders
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's NotifyIcon does not join the container; undisposed, its finalizer hangs or
+                // crashes the program's exit.
+                systemTrayIcon.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -131,6 +131,8 @@ namespace Reminders
             // The view is rebuilt from the lists on every call. Row i always shows chores[i] and
             // statuses[i].
             choreListView.Items.Clear();
+            // Mono raises no SelectedIndexChanged on Clear, so the buttons are set for no selection here.
+            choresListView_SelectedIndexChanged(choreListView, EventArgs.Empty);
 
             switch (choreListView.View)
             {
@@ -439,9 +441,6 @@ namespace Reminders
                 timer.Stop();
             }
             Console.WriteLine("Timers stopped");
-            // Mono's NotifyIcon does not join the components container, so it is disposed here,
-            // or its finalizer hangs or crashes the program's exit.
-            systemTrayIcon.Dispose();
             // ExitThread ends this thread's message loop after the save and the timer stops above.
             Application.ExitThread();
         }

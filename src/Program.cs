@@ -13,7 +13,10 @@ namespace Reminders
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
+            using (MainForm form = new MainForm())
+            {
+                Application.Run(form);
+            }
         }
     }
 }
