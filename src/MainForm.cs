@@ -600,8 +600,8 @@ namespace Reminders
         {
             // 445 equals the form's MaximumSize height and 365 its designer MinimumSize height.
             // The 80 pixels added here are removed again on collapse.
-            this.MinimumSize = new System.Drawing.Size(this.MinimumSize.Width, 445);
             this.Size = new System.Drawing.Size(Width, Height + 80);
+            this.MinimumSize = new System.Drawing.Size(this.MinimumSize.Width, 445);
         }
 
         private void expander1_Collapsed(object sender, System.Windows.RoutedEventArgs e)
