@@ -10,8 +10,8 @@ namespace Reminders
         internal Expander expander;
         internal ComboBox displayStyleComboBox;
         internal ComboBox textAndImageComboBox;
-        private CheckBox autoResizeColumnsCheckBox;
-        private CheckBox hideWindowOnMinimizeCheckBox;
+        internal CheckBox autoResizeColumnsCheckBox;
+        internal CheckBox hideWindowOnMinimizeCheckBox;
 
         public SettingsExpander()
         {
