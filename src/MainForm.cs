@@ -131,7 +131,8 @@ namespace Reminders
             // The view is rebuilt from the lists on every call. Row i always shows chores[i] and
             // statuses[i].
             choreListView.Items.Clear();
-            // Mono raises no SelectedIndexChanged on Clear, so the buttons are set for no selection here.
+            // Mono raises no SelectedIndexChanged on Clear, so the buttons are set for no selection
+            // here.
             choresListView_SelectedIndexChanged(choreListView, EventArgs.Empty);
 
             switch (choreListView.View)

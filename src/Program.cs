@@ -13,6 +13,7 @@ namespace Reminders
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Disposing the form takes its tray icon away before the program ends.
             using (MainForm form = new MainForm())
             {
                 Application.Run(form);

@@ -1,6 +1,4 @@
 // A plain stand-in for WPF, not WPF itself: only the members that Reminders calls. It draws nothing.
-using System;
-
 namespace System.Windows
 {
     public class RoutedEventArgs : EventArgs
