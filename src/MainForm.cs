@@ -86,6 +86,12 @@ namespace Reminders
             // NotifyIcon text, so the prefix should stay short.
             systemTrayIcon.Text = "Chore Reminders [" + running + " running]";
         }
+        // Follows a chore that stops without its button, as pauseChoreButton_Click does with it.
+        private void refreshRunningChoreIcons()
+        {
+            refreshRunningChoreNumber();
+            this.Icon = systemTrayIcon.Icon = TotalRunningChores() > 0 ? Reminders.Properties.Resources.clock_play_ico : Reminders.Properties.Resources.clock_ico;
+        }
         private int TotalRunningChores()
         {
             int total = 0;
@@ -349,8 +355,10 @@ namespace Reminders
             try
             {
                 // All three lists are removed from at the same index to keep them parallel.
-                // updateUI then rebuilds every row, so the view indices match again.
+                // updateUI then rebuilds every row, so the view indices match again. The chore's
+                // timer is disposed, which stops it if it runs.
                 chores.RemoveAt(i);
+                timers[i].Dispose();
                 timers.RemoveAt(i);
                 statuses.RemoveAt(i);
             }
@@ -359,6 +367,7 @@ namespace Reminders
                 MessageBox.Show("Oops! Something went wrong there. The application must exit.", "Unexpected Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             updateUI();
+            refreshRunningChoreIcons();
 
         }
 
@@ -517,6 +526,7 @@ namespace Reminders
             statuses[i] = Status.Stopped;
 
             updateUI(i);
+            refreshRunningChoreIcons();
         }
 
 

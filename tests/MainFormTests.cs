@@ -203,15 +203,20 @@ namespace Reminders.Tests
         }
 
         [Fact]
-        public void Remove_YesRemovesTheRowAndNoKeepsIt()
+        public void Remove_YesRemovesTheRowAndStopsItsTimerAndNoKeepsIt()
         {
             Start("Sweep,5400000\nDishes,60000\nLaundry,90000\n");
+            Select(1);
+            Click("pauseChoreButton");
+            System.Windows.Forms.Timer timer = ((System.Collections.Generic.List<System.Windows.Forms.Timer>)Field("timers"))[1];
             Select(1);
             Click("removeChoreButton", box => box.DialogResult = DialogResult.No);
             Assert.Equal(3, Rows.Length);
             Select(1);
             Click("removeChoreButton", box => box.DialogResult = DialogResult.Yes);
             Assert.False(form.Controls["removeChoreButton"].Enabled);
+            Assert.False(timer.Enabled);
+            Assert.Equal("Chore Reminders [0 running]", ((NotifyIcon)Field("systemTrayIcon")).Text);
             Assert.Equal(Saved("Sweep,5400000", "Laundry,90000"), CloseAndRead());
         }
 
