@@ -383,8 +383,17 @@ namespace Reminders
             {
 
                 ChoreData d = diag.getDialogInfo();
-                chores[i] = d.name;
-                timers[i].Interval = d.interval;
+                try
+                {
+                    // The interval is set first: a timer refuses 0 ms, and then the chore is kept
+                    // as it was, as on the add path.
+                    timers[i].Interval = d.interval;
+                    chores[i] = d.name;
+                }
+                catch
+                {
+                    MessageBox.Show("Sorry! Something went wrong, and it's all our fault.\nThe program will continue running.", "Unexpected Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             updateUI(i);
 

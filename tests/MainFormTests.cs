@@ -190,7 +190,7 @@ namespace Reminders.Tests
         }
 
         [Fact]
-        public void Edit_CancelChangesNothing()
+        public void Edit_CancelOrAZeroIntervalChangesNothing()
         {
             Start("Sweep,5400000\n");
             Select(0);
@@ -199,6 +199,14 @@ namespace Reminders.Tests
                 dialog.Controls["nameTextBox"].Text = "Mop";
                 ((Button)dialog.Controls["cancelButton"]).PerformClick();
             });
+            Select(0);
+            string title = null;
+            Click("editChoreButton", dialog =>
+            {
+                Answer(box => { title = box.Text; box.DialogResult = DialogResult.OK; });
+                Fill("Mop", "0", "0")(dialog);
+            });
+            Assert.Equal("Unexpected Error", title);
             Assert.Equal(Saved("Sweep,5400000"), CloseAndRead());
         }
 
