@@ -184,7 +184,7 @@ namespace Reminders
             this.choreListView.UseCompatibleStateImageBehavior = false;
             this.choreListView.View = System.Windows.Forms.View.Details;
             this.choreListView.ItemMouseHover += new System.Windows.Forms.ListViewItemMouseHoverEventHandler(this.choreListView_ItemMouseHover);
-            this.choreListView.SelectedIndexChanged += new System.EventHandler(this.choresListView_SelectedIndexChanged);
+            this.choreListView.SelectedIndexChanged += new System.EventHandler(this.choreListView_SelectedIndexChanged);
             // 
             // statusColumnHeader
             // 
@@ -272,10 +272,10 @@ namespace Reminders
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Reminders";
             this.TransparencyKey = System.Drawing.Color.Coral;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainChoreForm_FormClosing);
-            this.Load += new System.EventHandler(this.MainChoreForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.MainForm_HelpRequested);
-            this.Resize += new System.EventHandler(this.MainChoreForm_Resize);
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.notifyIconContextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.removeDisabledPB)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.editDisabledPB)).EndInit();

@@ -48,14 +48,14 @@ namespace Reminders
 
             // The settings expander is a WPF control hosted in an ElementHost, so its routed
             // events are wired here by hand rather than in the designer.
-            settingsExpander.expander.Collapsed += expander1_Collapsed;
-            settingsExpander.expander.Expanded += expander1_Expanded;
-            settingsExpander.displayStyleComboBox.SelectionChanged += settingsExpander1_settingsChanged;
-            settingsExpander.textAndImageComboBox.SelectionChanged += settingsExpander1_settingsChanged;
+            settingsExpander.expander.Collapsed += expander_Collapsed;
+            settingsExpander.expander.Expanded += expander_Expanded;
+            settingsExpander.displayStyleComboBox.SelectionChanged += settingsExpander_SettingsChanged;
+            settingsExpander.textAndImageComboBox.SelectionChanged += settingsExpander_SettingsChanged;
 
         }
         // Called when the form is shown and initializes active UI.
-        private void MainChoreForm_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             imgList = new ImageList();
             imgList.Images.AddRange(new Image[] {
@@ -139,7 +139,7 @@ namespace Reminders
             choreListView.Items.Clear();
             // Mono raises no SelectedIndexChanged on Clear, so the buttons are set for no selection
             // here.
-            choresListView_SelectedIndexChanged(choreListView, EventArgs.Empty);
+            choreListView_SelectedIndexChanged(choreListView, EventArgs.Empty);
 
             switch (choreListView.View)
             {
@@ -239,7 +239,7 @@ namespace Reminders
             this.WindowState = FormWindowState.Normal;
         }
         // Handles what happens when the window is resized.
-        private void MainChoreForm_Resize(object sender, EventArgs e)
+        private void MainForm_Resize(object sender, EventArgs e)
         {
 
             // The window only goes to the tray on minimize when the setting allows it. The tray
@@ -312,7 +312,7 @@ namespace Reminders
         private void pauseChoreButton_Click(object sender, EventArgs e)
         {
             // The button is only enabled while an item is selected (see
-            // choresListView_SelectedIndexChanged). MultiSelect is off, so index 0 is the only
+            // choreListView_SelectedIndexChanged). MultiSelect is off, so index 0 is the only
             // selection.
             int i = choreListView.SelectedIndices[0];
             if (i < 0) return;
@@ -400,7 +400,7 @@ namespace Reminders
         }
 
         // Called when the user selects an item in the reminder list.
-        private void choresListView_SelectedIndexChanged(object sender, EventArgs e)
+        private void choreListView_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (choreListView.SelectedIndices.Count > 0)
             {
@@ -449,7 +449,7 @@ namespace Reminders
             toolTip.Show("Reminder interval: " + MsToTime(timers[e.Item.Index].Interval), this, this.PointToClient(Control.MousePosition), 2000);
         }
 
-        private void MainChoreForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             SaveChoresToFile();
             // Stop all timers to avoid an exception.
@@ -606,7 +606,7 @@ namespace Reminders
             }
 
         }
-        private void settingsExpander1_settingsChanged(object sender, System.Windows.RoutedEventArgs e)
+        private void settingsExpander_SettingsChanged(object sender, System.Windows.RoutedEventArgs e)
         {
             // Both combo boxes share this handler. A sender that is not a ComboBox is ignored.
             System.Windows.Controls.ComboBox cb = sender as System.Windows.Controls.ComboBox;
@@ -616,7 +616,7 @@ namespace Reminders
                 updateUI();
             }
         }
-        private void expander1_Expanded(object sender, System.Windows.RoutedEventArgs e)
+        private void expander_Expanded(object sender, System.Windows.RoutedEventArgs e)
         {
             // 445 equals the form's MaximumSize height and 365 its designer MinimumSize height.
             // The 80 pixels added here are removed again on collapse.
@@ -624,7 +624,7 @@ namespace Reminders
             this.MinimumSize = new System.Drawing.Size(this.MinimumSize.Width, 445);
         }
 
-        private void expander1_Collapsed(object sender, System.Windows.RoutedEventArgs e)
+        private void expander_Collapsed(object sender, System.Windows.RoutedEventArgs e)
         {
 
             this.MinimumSize = new System.Drawing.Size(this.MinimumSize.Width, 365);
