@@ -507,9 +507,9 @@ namespace Reminders
         private int GetTimerIndexFromList(Timer timer)
         {
             int i = 0;
-            foreach (Timer selection in timers)
+            foreach (Timer listed in timers)
             {
-                if (selection != timer)
+                if (listed != timer)
                 {
                     i++;
                 }
@@ -564,12 +564,12 @@ namespace Reminders
 
             using (StreamReader sr = new StreamReader(fPath))
             {
-                string select = sr.ReadLine();
+                string line = sr.ReadLine();
 
                 // A file that was just created is empty. Its first line reads as "", so loading
                 // stops here with no chores and skips the updateUI and column width below.
-                if (select == "") return;
-                while (select != null)
+                if (line == "") return;
+                while (line != null)
                 {
                     try
                     {
@@ -577,12 +577,12 @@ namespace Reminders
                         // "Sweep, mop,3600000" gives the name "Sweep, mop" and the interval
                         // 3600000. A line with no comma makes LastIndexOf return -1, Substring
                         // throws, and the catch below resets the file.
-                        string[] columns = new string[] { select.Substring(0, select.LastIndexOf(',')), select.Substring(select.LastIndexOf(',') + 1) };
+                        string[] columns = new string[] { line.Substring(0, line.LastIndexOf(',')), line.Substring(line.LastIndexOf(',') + 1) };
 
                         chores.Add(columns[0].ToString());
                         AddTimerToList(int.Parse(columns[1].ToString()));
                         statuses.Add(Status.Stopped);
-                        select = sr.ReadLine();
+                        line = sr.ReadLine();
                     }
                     catch
                     {
