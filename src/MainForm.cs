@@ -118,9 +118,9 @@ namespace Reminders
             int imgIndex = -1;
             if (settingsExpander.TextImageDisplayStyle != TextImageRelation.Text)
             {
-                // Images are 0 for the status with value 0 and 1 otherwise. In Text style the
+                // Images are 0 for Stopped and 1 otherwise. In Text style the
                 // index stays -1, so no image is shown.
-                imgIndex = (int)status == 0 ? 0 : 1;
+                imgIndex = status == Status.Stopped ? 0 : 1;
             }
             ListViewItem i = choreListView.Items.Add(col1, imgIndex);
 
@@ -175,7 +175,7 @@ namespace Reminders
                         case TextImageRelation.TextAndImage:
                             for (int i = 0; i < chores.Count; i++)
                             {
-                                addItemToList(statuses[i].ToString() + " | " + chores[i].ToString(), "", statuses[i]);
+                                addItemToList(statuses[i].ToString() + " | " + chores[i], "", statuses[i]);
                             }
                             break;
                         case TextImageRelation.Text:
@@ -187,7 +187,7 @@ namespace Reminders
                         case TextImageRelation.Image:
                             for (int i = 0; i < chores.Count; i++)
                             {
-                                int imgIndex = (int)statuses[i] == 0 ? 0 : 1;
+                                int imgIndex = statuses[i] == Status.Stopped ? 0 : 1;
                                 choreListView.Items.Add(chores[i], imgIndex);
                             }
                             break;
@@ -207,9 +207,9 @@ namespace Reminders
         }
         private void updateUI(int index)
         {
-            // Status value 0 maps to image 0 and every other status maps to image 1. This path
+            // Stopped maps to image 0 and every other status maps to image 1. This path
             // always writes the status text and the chore column, whatever display style is set.
-            int statusImageIndex = (int)statuses[index] == 0 ? 0 : 1;
+            int statusImageIndex = statuses[index] == Status.Stopped ? 0 : 1;
             choreListView.Items.RemoveAt(index);
             choreListView.Items.Insert(index, statuses[index].ToString(), statusImageIndex).SubItems.Add(chores[index]);
             if (settingsExpander.AutoResizeColumns)
@@ -378,7 +378,7 @@ namespace Reminders
             // Interval is in milliseconds and is passed to the dialog as an int. The dialog's
             // result replaces both the name and the interval in place, and the running state is
             // kept.
-            AddReminderForm diag = new AddReminderForm(chores[i], (int)timers[i].Interval);
+            AddReminderForm diag = new AddReminderForm(chores[i], timers[i].Interval);
             if (diag.ShowDialog() == DialogResult.OK)
             {
 
@@ -579,8 +579,8 @@ namespace Reminders
                         // throws, and the catch below resets the file.
                         string[] columns = new string[] { line.Substring(0, line.LastIndexOf(',')), line.Substring(line.LastIndexOf(',') + 1) };
 
-                        chores.Add(columns[0].ToString());
-                        AddTimerToList(int.Parse(columns[1].ToString()));
+                        chores.Add(columns[0]);
+                        AddTimerToList(int.Parse(columns[1]));
                         statuses.Add(Status.Stopped);
                         line = sr.ReadLine();
                     }
@@ -649,13 +649,13 @@ namespace Reminders
             // Values are in milliseconds. Whole hours come first, then the remainder divided by
             // ONE_MINUTE. The division is in decimal, so a remainder that is not a whole number of
             // minutes prints as a fraction.
-            if ((decimal)time >= AddReminderForm.ONE_HOUR)
+            if (time >= AddReminderForm.ONE_HOUR)
             {
                 decimal hours = Math.Floor((decimal)time / AddReminderForm.ONE_HOUR);
                 str = hours + "h ";
-                if ((decimal)time != hours * AddReminderForm.ONE_HOUR)
+                if (time != hours * AddReminderForm.ONE_HOUR)
                 {
-                    str += ((decimal)(time - (hours * AddReminderForm.ONE_HOUR)) / AddReminderForm.ONE_MINUTE) + "m";
+                    str += ((time - (hours * AddReminderForm.ONE_HOUR)) / AddReminderForm.ONE_MINUTE) + "m";
                 }
             }
             else
